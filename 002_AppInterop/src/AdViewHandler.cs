@@ -26,14 +26,12 @@ internal class AdViewHandler : ViewHandler<BannerAdView, AdView> {
 
 	protected override AdView CreatePlatformView()
 	{
-		AdView adView = new AdView(base.Context) {
+		AdView adView = new AdView(MainActivity.Instance) {
 			AdSize = GetAdSize(),
 			AdUnitId = AdIds.UT[13],
 			LayoutParameters = new LinearLayout.LayoutParams(-1, -1)
 		};
-		// The builder is neither built nor applied, so this line leaves the global request
-		// configuration unchanged.
-		new RequestConfiguration.Builder().SetTestDeviceIds(new List<string> { AdIds.UT[14] });
+		MobileAds.RequestConfiguration = new RequestConfiguration.Builder().SetTestDeviceIds(new List<string> { AdIds.UT[14] }).Build();
 		adView.LoadAd(new AdRequest.Builder().Build());
 		// Publishes the chosen banner height so layout elsewhere can reserve room for it.
 		AppDataStore.ScreenState.dk = adView.AdSize.Height;

@@ -1,0 +1,12 @@
+using Microsoft.Maui.Controls.Hosting;
+using Microsoft.Maui.Hosting;
+
+namespace App.Interop;
+
+internal static class AppFactory {
+	public static MauiApp gy() {
+		MauiAppBuilder builder = MauiApp.CreateBuilder();
+		builder.UseMauiApp<App>().ConfigureMauiHandlers(handlers => handlers.AddHandler<BannerAdView, AdViewHandler>());
+		return builder.Build();
+	}
+}
