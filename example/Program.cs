@@ -30,10 +30,10 @@ new Android.App.Instrumentation().CallActivityOnCreate(new MainActivity(), null)
 Looper.MainLooper!.Idle();
 Page page = Application.Current!.Windows[0].Page!;
 PrintScreen();
-while (Console.ReadLine() is string name) {
-	Button? button = page.GetVisualTreeDescendants().OfType<Button>().FirstOrDefault(b => b.Text == name.Trim());
+while (Console.ReadLine()?.Trim() is string name) {
+	Button? button = page.GetVisualTreeDescendants().OfType<Button>().FirstOrDefault(b => b.Text == name);
 	if (button == null || !button.IsEnabled) {
-		Console.WriteLine($"No enabled button '{name.Trim()}'.");
+		Console.WriteLine($"No enabled button '{name}'.");
 		continue;
 	}
 	button.SendClicked();
