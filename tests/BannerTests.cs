@@ -25,6 +25,7 @@ public class BannerTests {
 		Assert.Equal(58, banner.HeightRequest);
 
 		banner.Handler.DisconnectHandler();
+		Assert.Null(adView.LoadedAd);
 		Assert.True(adView.IsDisposed);
 	}
 }

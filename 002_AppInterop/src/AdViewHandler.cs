@@ -45,8 +45,9 @@ internal class AdViewHandler : ViewHandler<BannerAdView, AdView> {
 
 	protected override void DisconnectHandler(AdView platformView)
 	{
-		// The AdView is disposed before the base disconnect runs, so it cannot be reused after the
-		// handler detaches.
+		// The AdView is destroyed (its ad and refresh released) and disposed before the base disconnect
+		// runs, so it cannot be reused after the handler detaches.
+		platformView.Destroy();
 		platformView.Dispose();
 		base.DisconnectHandler(platformView);
 	}

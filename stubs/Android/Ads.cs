@@ -40,6 +40,9 @@ public sealed class AdView : View {
 	public AdRequest? LoadedAd { get; private set; }
 
 	public void LoadAd(AdRequest request) => LoadedAd = request;
+
+	// Releases the loaded ad, which stops its refresh.
+	public void Destroy() => LoadedAd = null;
 }
 
 public sealed class AdRequest {
