@@ -21,7 +21,7 @@ public class BannerTests {
 		Assert.NotNull(adView.LoadedAd);
 		Assert.Equal(new[] { AdIds.UT[14] }, MobileAds.RequestConfiguration!.TestDeviceIds);
 		Assert.Equal((widthDp, 58), (adView.AdSize!.Width, adView.AdSize.Height));
-		Assert.Equal(58, AppDataStore.ScreenState.dk);
+		Assert.Equal(58, AppDataStore.ScreenState.BannerHeight);
 		Assert.Equal(58, banner.HeightRequest);
 
 		banner.Handler.DisconnectHandler();

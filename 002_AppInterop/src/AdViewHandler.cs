@@ -34,7 +34,7 @@ internal class AdViewHandler : ViewHandler<BannerAdView, AdView> {
 		MobileAds.RequestConfiguration = new RequestConfiguration.Builder().SetTestDeviceIds(new List<string> { AdIds.UT[14] }).Build();
 		adView.LoadAd(new AdRequest.Builder().Build());
 		// Publishes the chosen banner height so layout elsewhere can reserve room for it.
-		AppDataStore.ScreenState.dk = adView.AdSize.Height;
+		AppDataStore.ScreenState.BannerHeight = adView.AdSize.Height;
 		return adView;
 	}
 

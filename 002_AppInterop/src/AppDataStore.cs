@@ -5,6 +5,6 @@ internal static class AppDataStore {
 		/// <summary>
 		/// The banner's height in dp, published by AdViewHandler.
 		/// </summary>
-		public static int dk;
+		public static int BannerHeight;
 	}
 }

@@ -19,6 +19,6 @@ public class MainApplication : MauiApplication
 	/// </summary>
 	protected override MauiApp CreateMauiApp()
 	{
-		return AppFactory.gy();
+		return AppFactory.CreateMauiApp();
 	}
 }

@@ -22,7 +22,7 @@ internal class MainPage : ContentPage {
 		}
 		BannerAdView banner = new BannerAdView();
 		// Once the handler has made the AdView, the banner's room is the height that it published.
-		banner.HandlerChanged += (sender, e) => banner.HeightRequest = AppDataStore.ScreenState.dk;
+		banner.HandlerChanged += (sender, e) => banner.HeightRequest = AppDataStore.ScreenState.BannerHeight;
 		layout.Add(banner);
 		Content = layout;
 		WeakReferenceMessenger.Default.Register<MainPage, string>(this, (page, message) => page.OnMessage(message));
