@@ -29,7 +29,7 @@ internal class AdViewHandler : ViewHandler<BannerAdView, AdView> {
 		AdView adView = new AdView(MainActivity.Instance) {
 			AdSize = GetAdSize(),
 			AdUnitId = AdIds.UT[13],
-			LayoutParameters = new LinearLayout.LayoutParams(-1, -1)
+			LayoutParameters = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent)
 		};
 		MobileAds.RequestConfiguration = new RequestConfiguration.Builder().SetTestDeviceIds(new List<string> { AdIds.UT[14] }).Build();
 		adView.LoadAd(new AdRequest.Builder().Build());
@@ -60,8 +60,8 @@ internal class AdViewHandler : ViewHandler<BannerAdView, AdView> {
 	{
 		// The adaptive size API takes width in density-independent pixels. For example, 1080 px at
 		// density 2.75 gives 392 dp, truncated.
-		int num = (int)((float)GetScreenWidth() / GetScreenDensity());
-		return AdSize.GetCurrentOrientationAnchoredAdaptiveBannerAdSize(MainActivity.Instance, num);
+		int widthDp = (int)(GetScreenWidth() / GetScreenDensity());
+		return AdSize.GetCurrentOrientationAnchoredAdaptiveBannerAdSize(MainActivity.Instance, widthDp);
 	}
 
 	[Obsolete]
@@ -69,26 +69,26 @@ internal class AdViewHandler : ViewHandler<BannerAdView, AdView> {
 	{
 		// API 30 and above report window bounds that include system bars, so the side insets are
 		// subtracted to get usable width.
-		if ((int)Build.VERSION.SdkInt >= 30)
+		if (Build.VERSION.SdkInt >= BuildVersionCodes.R)
 		{
 			WindowMetrics currentWindowMetrics = MainActivity.Instance.WindowManager!.CurrentWindowMetrics;
 			Insets insetsIgnoringVisibility = currentWindowMetrics.WindowInsets.GetInsetsIgnoringVisibility(WindowInsets.Type.SystemBars());
 			return currentWindowMetrics.Bounds.Width() - insetsIgnoringVisibility.Left - insetsIgnoringVisibility.Right;
 		}
 		DisplayMetrics displayMetrics = new DisplayMetrics();
-		MainActivity.Instance.SystemDisplay!.GetDisplay(0)!.GetMetrics(displayMetrics);
+		MainActivity.Instance.SystemDisplay!.GetDisplay(Display.DefaultDisplay)!.GetMetrics(displayMetrics);
 		return displayMetrics.WidthPixels;
 	}
 
 	[Obsolete]
 	private float GetScreenDensity()
 	{
-		if ((int)Build.VERSION.SdkInt >= 30)
+		if (Build.VERSION.SdkInt >= BuildVersionCodes.R)
 		{
 			return MainActivity.Instance.Resources!.DisplayMetrics!.Density;
 		}
 		DisplayMetrics displayMetrics = new DisplayMetrics();
-		MainActivity.Instance.SystemDisplay!.GetDisplay(0)!.GetMetrics(displayMetrics);
+		MainActivity.Instance.SystemDisplay!.GetDisplay(Display.DefaultDisplay)!.GetMetrics(displayMetrics);
 		return displayMetrics.Density;
 	}
 }

@@ -52,6 +52,10 @@ public sealed class Bundle { }
 
 public static class Build {
 	public static class VERSION {
-		public static int SdkInt => Device.SdkInt;
+		public static BuildVersionCodes SdkInt => (BuildVersionCodes)Device.SdkInt;
 	}
+}
+
+public enum BuildVersionCodes {
+	R = 30
 }

@@ -19,6 +19,8 @@ namespace Android.Views {
 
 	public static class ViewGroup {
 		public class LayoutParams {
+			public const int MatchParent = -1;
+
 			public LayoutParams(int width, int height) { }
 		}
 	}
@@ -43,6 +45,8 @@ namespace Android.Views {
 	}
 
 	public sealed class Display {
+		public const int DefaultDisplay = 0;
+
 		public void GetMetrics(DisplayMetrics outMetrics) {
 			outMetrics.WidthPixels = Device.WidthPixels;
 			outMetrics.HeightPixels = Device.HeightPixels;
@@ -85,7 +89,7 @@ namespace Android.Util {
 
 namespace Android.Hardware.Display {
 	public sealed class DisplayManager {
-		public Views.Display? GetDisplay(int displayId) => displayId == 0 ? new Views.Display() : null;
+		public Views.Display? GetDisplay(int displayId) => displayId == Views.Display.DefaultDisplay ? new Views.Display() : null;
 	}
 }
 
