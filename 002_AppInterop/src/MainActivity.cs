@@ -43,31 +43,30 @@ public class MainActivity : MauiAppCompatActivity {
 	/// request is true, it asks for all the missing ones in one dialog.
 	/// </summary>
 	private bool CheckPermissions(bool request) {
-		List<string> list = new List<string>();
-		string text = "android.permission.INTERNET";
-		if (CheckSelfPermission(text) != Permission.Granted) {
-			list.Add(text);
+		List<string> missingPermissions = new List<string>();
+		string permission = "android.permission.INTERNET";
+		if (CheckSelfPermission(permission) != Permission.Granted) {
+			missingPermissions.Add(permission);
 		}
-		text = "android.permission.ACCESS_NETWORK_STATE";
-		if (CheckSelfPermission(text) != Permission.Granted) {
-			list.Add(text);
+		permission = "android.permission.ACCESS_NETWORK_STATE";
+		if (CheckSelfPermission(permission) != Permission.Granted) {
+			missingPermissions.Add(permission);
 		}
-		text = "android.permission.CAMERA";
-		if (CheckSelfPermission(text) != Permission.Granted) {
-			list.Add(text);
+		permission = "android.permission.CAMERA";
+		if (CheckSelfPermission(permission) != Permission.Granted) {
+			missingPermissions.Add(permission);
 		}
-		text = "android.permission.RECORD_AUDIO";
-		if (CheckSelfPermission(text) != Permission.Granted) {
-			list.Add(text);
+		permission = "android.permission.RECORD_AUDIO";
+		if (CheckSelfPermission(permission) != Permission.Granted) {
+			missingPermissions.Add(permission);
 		}
-		text = "android.permission.MODIFY_AUDIO_SETTINGS";
-		if (CheckSelfPermission(text) != Permission.Granted) {
-			list.Add(text);
+		permission = "android.permission.MODIFY_AUDIO_SETTINGS";
+		if (CheckSelfPermission(permission) != Permission.Granted) {
+			missingPermissions.Add(permission);
 		}
-		if (list.Count > 0) {
+		if (missingPermissions.Count > 0) {
 			if (request) {
-				string[] permissionsArray = list.ToArray();
-				RequestPermissions(permissionsArray, PermissionRequestCode);
+				RequestPermissions(missingPermissions.ToArray(), PermissionRequestCode);
 			}
 			return false;
 		}
