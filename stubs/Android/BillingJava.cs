@@ -1,5 +1,5 @@
 // Stand-in for the Java side of Google Play Billing's com.android.billingclient.api.QueryProductDetailsParams, its
-// Builder, Product and Product.Builder: the Java classes that 001's binding calls through the stand-in Java VM, with
+// Builder, Product and Product.Builder: the Java classes that the binding calls through the stand-in Java VM, with
 // their Java method names. A java.util.List argument is a List<object?>.
 using System.Collections.Generic;
 
